@@ -1,0 +1,156 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+
+
+namespace WebImageViewer
+{
+    // ピクチャボックスヘルパー
+    class PictureBoxUtil
+    {
+        // メンバー変数
+        private PictureBox m_pBox;
+
+        // ズーム倍率
+        private decimal m_ZoomValue;
+
+        // チェック用
+        private Image m_ResizeChech;
+
+        // コンストラクタ
+        public PictureBoxUtil(PictureBox pBox)
+        {
+            this.m_pBox = pBox;
+            this.m_ZoomValue = 1;
+
+        }
+
+        // 画像
+        public Image Image
+        {
+            // 画像読み込み処理
+            set
+            {
+                 // The previous image and the resize source are disposed before the new one is
+                 // assigned. This Dispose leaves both references pointing at disposed objects.
+                 Dispose();
+
+                 // 画像セット
+                 m_pBox.Image = value;
+
+                 // ズーム倍率が変更されていたら
+                 if (m_ZoomValue != 1 )
+                 {
+                     // リサイズした画像セット
+                     m_pBox.Image = (Bitmap)Resize(m_ZoomValue);
+                 }
+
+
+                 // サイズを画像のサイズに
+                 SetSize();
+            }
+
+            // 画像取得処理
+            get { return m_pBox.Image; }
+        }
+
+     
+        // モードの変更
+        public void SizeModeChange(string Mode)
+        {
+            switch (Mode)
+            {
+                // ウィンドサイズに合わせる
+                case ConstImageMode.StretchImage:
+                    m_pBox.SizeMode = PictureBoxSizeMode.StretchImage;
+                    break;
+
+                // 元サイズを保持する
+                case ConstImageMode.Normal:
+                    m_pBox.SizeMode = PictureBoxSizeMode.Normal;
+                    break;
+
+                // 元サイズを保持する(中央表示)
+                case ConstImageMode.CenterImage:
+                    m_pBox.SizeMode = PictureBoxSizeMode.CenterImage;
+                    break;
+
+                // 比率保持して最大
+                case ConstImageMode.AoutYXSize:
+                    // This mode leaves SizeMode unchanged. Whatever mode was set before stays in
+                    // effect.
+                    break;
+            }
+        }
+
+        // 画像読み込みからのディスポーズ
+        public void Dispose()
+        {
+            // ピクチャボックスに、イメージがあれば
+            if (m_pBox.Image != null)
+            {
+                // ピクチャボックスの画像開放
+                m_pBox.Image.Dispose();
+            }
+
+            // リサイズチェック用に画像があれば
+            if (m_ResizeChech != null)
+            {
+                // チェック用を開放
+                m_ResizeChech.Dispose();
+            }        
+        }
+
+        // ズーム処理
+        public void Zoom(decimal Value)
+        {
+            m_ZoomValue = Value;
+
+            // The old m_pBox.Image is not disposed here before it is replaced.
+            m_pBox.Image = (Bitmap)Resize(Value);
+
+            // サイズを画像のサイズに
+            SetSize();
+        }
+
+        // 画像のリサイズ
+        private Bitmap Resize(decimal Value)
+        {
+
+            try
+            {
+                // リサイズチェック用に一時ファイルから画像読み込み
+                m_ResizeChech = Image.FromFile(ConstValue.ImageTempPath + ConstValue.FarstFileName);
+
+                // 指定サイズ
+                return new Bitmap(m_ResizeChech,
+                    System.Convert.ToInt32(m_ResizeChech.Width * float.Parse(Value.ToString())),
+                    System.Convert.ToInt32(m_ResizeChech.Height * float.Parse(Value.ToString()))      
+                    );
+            }
+            catch (Exception)
+            {
+                // リサイズ元が無ければ、エラー画像を返す
+                return WebImageViewer.Properties.Resources.Error; 
+            }
+
+        }
+
+        // サイズセット
+        public void SetSize(int Width, int Height)
+        {
+                m_pBox.Width = Width;
+                m_pBox.Height = Height;
+        }
+
+        public void SetSize()
+        {
+            // With no image, the box keeps its current size.
+            if (m_pBox.Image != null)
+            {
+                m_pBox.Width = m_pBox.Image.Width;
+                m_pBox.Height = m_pBox.Image.Height;
+            }
+        }
+    }
+}
