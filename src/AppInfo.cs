@@ -98,9 +98,7 @@ namespace WebImageViewer
         // 総表示時間
         public static string GetViewImageAgvTime()
         {
-            // The check tests the time total, not the count. A nonzero time with a zero count
-            // throws DivideByZeroException.
-            if (nTotalViewerTime != 0)
+            if (nTotalViewerCount != 0)
             {
                 // This is integer division. For example, 25 seconds over 4 views gives 6.
                 return (nTotalViewerTime / nTotalViewerCount).ToString();

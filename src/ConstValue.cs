@@ -9,7 +9,7 @@ namespace WebImageViewer
         public const string ReplesString = "[M]";
 
         // 最初にセットした画像の一時ファイル名
-        public const string ImageTempPath = @".\Trash\TempImage";
+        public const string ImageTempPath = "./Trash/TempImage";
 
         // ローディング通信失敗時の再試行
         public const int ErrorRetryCount = 10;

@@ -12,9 +12,9 @@ namespace WebImageViewer
 
             // The trash folder path is relative, so it resolves against the process working
             // directory, not the executable's folder.
-            if (!Directory.Exists(@".\Trash"))
+            if (!Directory.Exists("./Trash"))
             {
-                Directory.CreateDirectory(@".\Trash");
+                Directory.CreateDirectory("./Trash");
 
             }
         }
@@ -24,7 +24,7 @@ namespace WebImageViewer
         {
             // AllDirectories means files in nested subfolders are returned too, so TrashClear
             // empties those as well, but it leaves the subfolders themselves in place.
-            return Directory.GetFiles(@".\Trash", "*", System.IO.SearchOption.AllDirectories);
+            return Directory.GetFiles("./Trash", "*", System.IO.SearchOption.AllDirectories);
         }
 
         // ゴミ箱のフォルダーをクリアーするメソッド

@@ -91,7 +91,7 @@ namespace WebImageViewer
                         try
                         {
                             //　画像を保存
-                            string strSaveFile = m_SaveDil + "\\" + m_SaveFileName + "_" + Num + m_Extension;
+                            string strSaveFile = Path.Combine(m_SaveDil, m_SaveFileName + "_" + Num + m_Extension);
                             // An existing copy is never overwritten. Any error while copying is
                             // ignored, so browsing goes on without the saved copy.
                             if (!File.Exists(strSaveFile))
@@ -176,7 +176,7 @@ namespace WebImageViewer
         {
             // This path is relative to the working directory, so the Trash folder must exist
             // there.
-            get { return ".\\Trash\\TempImage" + ConstValue.FarstFileName; }
+            get { return "./Trash/TempImage" + ConstValue.FarstFileName; }
         }
 
         /// <summary>

@@ -77,8 +77,7 @@ namespace WebImageViewer
 
                 // 比率保持して最大
                 case ConstImageMode.AoutYXSize:
-                    // This mode leaves SizeMode unchanged. Whatever mode was set before stays in
-                    // effect.
+                    m_pBox.SizeMode = PictureBoxSizeMode.Zoom;
                     break;
             }
         }
