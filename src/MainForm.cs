@@ -15,7 +15,7 @@ namespace WebImageViewer
         PictureBoxUtil m_PictureBoxUtil;
 
         // 画面の状態
-        internal InnerStatus m_Status = InnerStatus.Stanby;
+        InnerStatus m_Status = InnerStatus.Stanby;
 
         // 画像を表示した時刻
         DateTime m_ViewStart = DateTime.MinValue;
