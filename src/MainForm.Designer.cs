@@ -63,6 +63,8 @@ namespace WebImageViewer
             this.chkSave, this.lblSaveDir, this.txtSaveDir, this.lblFileName, this.txtFileName,
             this.lblMode, this.cmbMode, this.lblZoom, this.numZoom, this.btnReset});
             this.pnlTool.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlTool.SetFlowBreak(this.btnNext, true);
+            this.pnlTool.SetFlowBreak(this.txtFileName, true);
             // 
             // ラベル
             // 
