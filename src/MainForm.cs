@@ -166,7 +166,7 @@ namespace WebImageViewer
             }
         }
 
-        // 終了時に統計とウィンドウのサイズを保存
+        // 終了時に統計、ウィンドウのサイズ、保存先を保存し、一時フォルダを空にする
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             AddViewTime();

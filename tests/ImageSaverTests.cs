@@ -35,7 +35,7 @@ namespace WebImageViewer.Tests
         [Fact]
         public void ElevenMissingNumbersGiveErrorPicture()
         {
-            string Url = TestPictures.Make(1, 12);
+            string Url = TestPictures.Make(1, 12, 24);
             ImageSaver Saver = new ImageSaver(Url, "0001", false, "", "");
             Saver.Next();
             Assert.Equal(52, Saver.Next().Width);
