@@ -43,6 +43,8 @@ namespace WebImageViewer
                  {
                      // リサイズした画像セット
                      m_pBox.Image = (Bitmap)Resize(m_ZoomValue);
+                     // 置き換えた元の画像を開放
+                     value.Dispose();
                  }
 
 
@@ -105,7 +107,8 @@ namespace WebImageViewer
         {
             m_ZoomValue = Value;
 
-            // The old m_pBox.Image is not disposed here before it is replaced.
+            // 表示中の画像とリサイズ元を開放
+            Dispose();
             m_pBox.Image = (Bitmap)Resize(Value);
 
             // サイズを画像のサイズに
