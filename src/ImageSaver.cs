@@ -199,9 +199,11 @@ namespace WebImageViewer
                 //　メンバ変数に代入
                 m_ReplesUr = Url;
                 //　Webクライアント作成
-                WebClient wc = new WebClient();
-                //　画像を取得し、保存WebクライアントからURLで指定したファイルをダウンロードし、ローカルのファイルに保存します。
-                wc.DownloadFile(Url, FileName);
+                using (WebClient wc = new WebClient())
+                {
+                    //　画像を取得し、保存WebクライアントからURLで指定したファイルをダウンロードし、ローカルのファイルに保存します。
+                    wc.DownloadFile(Url, FileName);
+                }
                 //　画像を取得
                 img = Image.FromFile(FileName);
                 //　画像閲覧取得サイズを追加
