@@ -3,9 +3,7 @@ namespace WebImageViewer
     // 定数
     class ConstValue
     {
-        /// <summary>
-        /// ReplesString is not referenced anywhere in these files.
-        /// </summary>
+        // アドレス内の番号に置き換える文字列
         public const string ReplesString = "[M]";
 
         // 最初にセットした画像の一時ファイル名

@@ -111,12 +111,12 @@ namespace WebImageViewer
                 else
                 {
                     //　最大10回
-                    if (nuwUnKnownNun == 10)
+                    if (nuwUnKnownNun == ConstValue.ErrorRetryCount)
                     {
                         //　読み跳ばし数分引く
                         m_NuwNum = m_NuwNum - nuwUnKnownNun;
                         //　エラー画像を表示
-                        return new ImageLoadResult(Properties.Resources.Error, m_Url.Replace("[M]", m_NuwNum.ToString()), false);
+                        return new ImageLoadResult(Properties.Resources.Error, m_Url.Replace(ConstValue.ReplesString, m_NuwNum.ToString()), false);
                     }
                 }
                 // The error check comes before this increment, so eleven numbers in a row are
@@ -160,11 +160,11 @@ namespace WebImageViewer
                 else
                 {
                     //　最大10回
-                    if (nuwUnKnownNun == 10)
+                    if (nuwUnKnownNun == ConstValue.ErrorRetryCount)
                     {
                         //　エラー画像を表示
                         m_NuwNum = m_NuwNum + nuwUnKnownNun;
-                        return new ImageLoadResult(Properties.Resources.Error, m_Url.Replace("[M]", m_NuwNum.ToString()), false);
+                        return new ImageLoadResult(Properties.Resources.Error, m_Url.Replace(ConstValue.ReplesString, m_NuwNum.ToString()), false);
                     }
                 }
                 nuwUnKnownNun++;
@@ -176,7 +176,7 @@ namespace WebImageViewer
         {
             // This path is relative to the working directory, so the Trash folder must exist
             // there.
-            get { return "./Trash/TempImage" + ConstValue.FarstFileName; }
+            get { return ConstValue.ImageTempPath + ConstValue.FarstFileName; }
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace WebImageViewer
             {
                 // Every "[M]" in the address is replaced by the padded number. The address is kept
                 // even when the download fails.
-                string Url = m_Url.Replace("[M]", Num);
+                string Url = m_Url.Replace(ConstValue.ReplesString, Num);
                 //　メンバ変数に代入
                 m_ReplesUr = Url;
                 //　Webクライアント作成
