@@ -42,7 +42,7 @@ namespace WebImageViewer
                  if (m_ZoomValue != 1 )
                  {
                      // リサイズした画像セット
-                     m_pBox.Image = (Bitmap)Resize(m_ZoomValue);
+                     m_pBox.Image = Resize(m_ZoomValue);
                      // 置き換えた元の画像を開放
                      value.Dispose();
                  }
@@ -109,7 +109,7 @@ namespace WebImageViewer
 
             // 表示中の画像とリサイズ元を開放
             Dispose();
-            m_pBox.Image = (Bitmap)Resize(Value);
+            m_pBox.Image = Resize(Value);
 
             // サイズを画像のサイズに
             SetSize();
@@ -126,8 +126,8 @@ namespace WebImageViewer
 
                 // 指定サイズ
                 return new Bitmap(m_ResizeChech,
-                    System.Convert.ToInt32(m_ResizeChech.Width * float.Parse(Value.ToString())),
-                    System.Convert.ToInt32(m_ResizeChech.Height * float.Parse(Value.ToString()))      
+                    Convert.ToInt32(m_ResizeChech.Width * (float)Value),
+                    Convert.ToInt32(m_ResizeChech.Height * (float)Value)      
                     );
             }
             catch (Exception)
