@@ -17,7 +17,7 @@ namespace WebImageViewer
         static int nTotalViewerTime;
 
         // フォームのサイズの文字列
-        static string srtFormSize;
+        static string strFormSize;
 
         // 読み込み
         public static void Load()
@@ -34,7 +34,7 @@ namespace WebImageViewer
         }
 
         // 保存
-        public static void Seve()
+        public static void Save()
         {
             // 総表示数
             Write("ViewImageCount", nTotalViewerCount.ToString());
@@ -46,7 +46,7 @@ namespace WebImageViewer
             Write("ViewImageTotalTime", nTotalViewerTime.ToString());
 
             // フォームのサイズ
-            Write("FormSize", srtFormSize);
+            Write("FormSize", strFormSize);
 
         }
 
@@ -69,7 +69,7 @@ namespace WebImageViewer
             // already exists.
             Config.AppSettings.Settings.Remove(Key);
             Config.AppSettings.Settings.Add(Key, Value);
-            // Every call to Write opens and saves the whole exe config file again. Seve therefore
+            // Every call to Write opens and saves the whole exe config file again. Save therefore
             // writes it four times.
             Config.Save();
         }
@@ -96,7 +96,7 @@ namespace WebImageViewer
         }
 
         // 総表示時間
-        public static string GetViewImageAgvTime()
+        public static string GetViewImageAvgTime()
         {
             if (nTotalViewerCount != 0)
             {
@@ -105,7 +105,7 @@ namespace WebImageViewer
             }
             return "0";
         }
-        public static void AddViewImageAgvTime(int nTimeSS)
+        public static void AddViewImageTotalTime(int nTimeSS)
         {
             nTotalViewerTime += nTimeSS;
         }
@@ -119,26 +119,26 @@ namespace WebImageViewer
         }
 
         // フォームのサイズ
-        public static void SetFromSize(string H, string W)
+        public static void SetFormSize(string H, string W)
         {
             // The stored order is height then width, for example "600,800". The getters below
             // depend on that order.
-            srtFormSize = H + "," + W;
+            strFormSize = H + "," + W;
         }
         // フォームのサイズの取得
-        public static int  GetFromSize_Width()
+        public static int  GetFormSize_Width()
         {
             // This throws if FormSize is missing or has no comma.
             return int.Parse( Read("FormSize").Split(',')[1]);
         }
         // フォームのサイズの取得
-        public static int GetFromSize_Height()
+        public static int GetFormSize_Height()
         {
             return  int.Parse( Read("FormSize").Split(',')[0]);
         }
 
         // ディレクトリ
-        public static string SeveDielectry
+        public static string SaveDirectory
         {
             get
             {

@@ -35,8 +35,8 @@ namespace WebImageViewer
             // 一時フォルダと設定の読み込み
             FileUtil.TrashChech();
             AppInfo.Load();
-            Size = new Size(AppInfo.GetFromSize_Width(), AppInfo.GetFromSize_Height());
-            txtSaveDir.Text = AppInfo.SeveDielectry;
+            Size = new Size(AppInfo.GetFormSize_Width(), AppInfo.GetFormSize_Height());
+            txtSaveDir.Text = AppInfo.SaveDirectory;
             ShowStatistics();
         }
 
@@ -114,7 +114,7 @@ namespace WebImageViewer
         {
             if (m_ViewStart != DateTime.MinValue)
             {
-                AppInfo.AddViewImageAgvTime((int)(DateTime.Now - m_ViewStart).TotalSeconds);
+                AppInfo.AddViewImageTotalTime((int)(DateTime.Now - m_ViewStart).TotalSeconds);
             }
             m_ViewStart = DateTime.Now;
         }
@@ -124,7 +124,7 @@ namespace WebImageViewer
         {
             lblCount.Text = "表示数: " + AppInfo.GetViewImageCount();
             lblTotalSize.Text = "総サイズ: " + AppInfo.GetViewImageSize() + " MB";
-            lblAvgTime.Text = "平均表示時間: " + AppInfo.GetViewImageAgvTime() + " 秒";
+            lblAvgTime.Text = "平均表示時間: " + AppInfo.GetViewImageAvgTime() + " 秒";
         }
 
         // リセット
@@ -170,9 +170,9 @@ namespace WebImageViewer
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             AddViewTime();
-            AppInfo.SetFromSize(Height.ToString(), Width.ToString());
-            AppInfo.SeveDielectry = txtSaveDir.Text;
-            AppInfo.Seve();
+            AppInfo.SetFormSize(Height.ToString(), Width.ToString());
+            AppInfo.SaveDirectory = txtSaveDir.Text;
+            AppInfo.Save();
             FileUtil.TrashClear();
         }
     }

@@ -9,22 +9,22 @@ namespace WebImageViewer.Tests
         [Fact]
         public void StatisticsAreCountedResetSavedAndLoaded()
         {
-            AppInfo.SetFromSize("600", "800");
+            AppInfo.SetFormSize("600", "800");
             AppInfo.Reset();
-            AppInfo.AddViewImageAgvTime(5);
-            Assert.Equal("0", AppInfo.GetViewImageAgvTime());
+            AppInfo.AddViewImageTotalTime(5);
+            Assert.Equal("0", AppInfo.GetViewImageAvgTime());
             AppInfo.AddViewImageCount();
             AppInfo.AddViewImageCount();
             AppInfo.AddViewImageSize(1.5m);
-            Assert.Equal("2", AppInfo.GetViewImageAgvTime());
+            Assert.Equal("2", AppInfo.GetViewImageAvgTime());
 
-            AppInfo.Seve();
+            AppInfo.Save();
             AppInfo.Reset();
             Assert.Equal("0", AppInfo.GetViewImageCount());
             Assert.Equal("2 " + 1.5m.ToString("F1") + " 2", NextRun.Result(() =>
             {
                 AppInfo.Load();
-                AppDomain.CurrentDomain.SetData("Result", AppInfo.GetViewImageCount() + " " + AppInfo.GetViewImageSize() + " " + AppInfo.GetViewImageAgvTime());
+                AppDomain.CurrentDomain.SetData("Result", AppInfo.GetViewImageCount() + " " + AppInfo.GetViewImageSize() + " " + AppInfo.GetViewImageAvgTime());
             }));
         }
     }
