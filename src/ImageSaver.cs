@@ -12,33 +12,33 @@ namespace WebImageViewer
     class ImageSaver
     {
         //　取得元のアドレス,参照用URL
-        string m_Url,m_ReplesUr;
+        string m_Url,m_ReplacedUrl;
         string m_StartNum;
         //　ファイル拡張子
         string m_Extension;
         //　取得用の数字
-        int m_NuwNum;
+        int m_NowNum;
         //　保存先のディレクトリ
-        string m_SaveDil;
+        string m_SaveDir;
         string m_SaveFileName;
-        bool m_ImageSeve;
+        bool m_ImageSave;
         /// <summary>
         /// コンストラクタ
         /// </summary>
         /// <param name="strUrl">URL</param>
         /// <param name="strStartNum">取得開始数字</param>
-        public ImageSaver(string strUrl, string strStartNum,bool boImageSeve,string strSaveDil ,string strSaveFileName)
+        public ImageSaver(string strUrl, string strStartNum,bool boImageSave,string strSaveDir ,string strSaveFileName)
         {
             //追加数を取得//-1しないと+1から始まるため
             m_Url = strUrl;
             m_StartNum = strStartNum;
             // Start one below the start number so that the first call to Next fetches the start
             // number itself: "0050" becomes 49, and Next then tries 50.
-            m_NuwNum = Convert.ToInt32(m_StartNum) - 1;
+            m_NowNum = Convert.ToInt32(m_StartNum) - 1;
 
-            m_SaveDil = strSaveDil;
+            m_SaveDir = strSaveDir;
             m_SaveFileName = strSaveFileName;
-            m_ImageSeve = boImageSeve;
+            m_ImageSave = boImageSave;
             //　拡張子の取得
             m_Extension = strUrl.Substring(strUrl.LastIndexOf("/") + 1, strUrl.Length - (strUrl.LastIndexOf("/") + 1));
             // Takes the text after the first dot in the last path segment: "img[M].jpg" gives
@@ -55,7 +55,7 @@ namespace WebImageViewer
         public ImageLoadResult Next()
         {
             //　読み跳ばし数
-            int nuwUnKnownNun = 0;
+            int skipCount = 0;
             // The loop ends only when a picture is found or the run of missing numbers reaches the
             // limit.
             while (true)
@@ -66,19 +66,19 @@ namespace WebImageViewer
                 //　取得用数字作成
                 string Num = string.Empty;
 
-                m_NuwNum++;
+                m_NowNum++;
                 //　桁数の計算
-                if (m_StartNum.Length != m_NuwNum.ToString().Length)
+                if (m_StartNum.Length != m_NowNum.ToString().Length)
                 {
                     // Pad with zeros to the width of the start number: with "0050", the number 51
                     // becomes "0051". A number wider than the start number gets no padding.
-                    for (int i = 0; i < m_StartNum.Length - m_NuwNum.ToString().Length; i++)
+                    for (int i = 0; i < m_StartNum.Length - m_NowNum.ToString().Length; i++)
                     {
                         Num = Num + "0";
                     }
                 }
 
-                Num = Num + m_NuwNum.ToString();
+                Num = Num + m_NowNum.ToString();
 
                 //　画像の取得
                 Image getImage = Read(Num);
@@ -86,12 +86,12 @@ namespace WebImageViewer
                 //　取得した画像がNUllでなければ
                 if (getImage != null)
                 {
-                    if (m_ImageSeve)
+                    if (m_ImageSave)
                     {
                         try
                         {
                             //　画像を保存
-                            string strSaveFile = Path.Combine(m_SaveDil, m_SaveFileName + "_" + Num + m_Extension);
+                            string strSaveFile = Path.Combine(m_SaveDir, m_SaveFileName + "_" + Num + m_Extension);
                             // An existing copy is never overwritten. Any error while copying is
                             // ignored, so browsing goes on without the saved copy.
                             if (!File.Exists(strSaveFile))
@@ -106,22 +106,22 @@ namespace WebImageViewer
                         }
                     }
                     //　画像と既設の画像の値を返す
-                    return new ImageLoadResult(getImage, m_ReplesUr,true);
+                    return new ImageLoadResult(getImage, m_ReplacedUrl,true);
                 }
                 else
                 {
                     //　最大10回
-                    if (nuwUnKnownNun == ConstValue.ErrorRetryCount)
+                    if (skipCount == ConstValue.ErrorRetryCount)
                     {
                         //　読み跳ばし数分引く
-                        m_NuwNum = m_NuwNum - nuwUnKnownNun;
+                        m_NowNum = m_NowNum - skipCount;
                         //　エラー画像を表示
-                        return new ImageLoadResult(Properties.Resources.Error, m_Url.Replace(ConstValue.ReplesString, m_NuwNum.ToString()), false);
+                        return new ImageLoadResult(Properties.Resources.Error, m_Url.Replace(ConstValue.ReplesString, m_NowNum.ToString()), false);
                     }
                 }
                 // The error check comes before this increment, so eleven numbers in a row are
                 // tried before the error picture is returned.
-                nuwUnKnownNun++;
+                skipCount++;
             }
         }
 
@@ -132,7 +132,7 @@ namespace WebImageViewer
         public ImageLoadResult Back()
         {
             //　読み跳ばし数
-            int nuwUnKnownNun = 0;
+            int skipCount = 0;
             while (true)
             {
                 ConstValue.FarstFileName = DateTime.Now.ToString("yyMMddHHmmssfff");
@@ -141,13 +141,13 @@ namespace WebImageViewer
                 string Num = string.Empty;
                 // Back pads the same way as Next. When the difference in width is zero or
                 // negative, its loop simply does not run.
-                m_NuwNum--;
+                m_NowNum--;
                 //　桁数の計算
-                for (int i = 0; i < m_StartNum.Length - m_NuwNum.ToString().Length; i++)
+                for (int i = 0; i < m_StartNum.Length - m_NowNum.ToString().Length; i++)
                 {
                     Num = Num + "0";
                 }
-                Num = Num + m_NuwNum.ToString();
+                Num = Num + m_NowNum.ToString();
                 //　画像の取得
                 Image getImage = Read(Num);
 
@@ -155,19 +155,19 @@ namespace WebImageViewer
                 if (getImage != null)
                 {
                     //　画像と既設の画像の値を返す
-                    return new ImageLoadResult(getImage, m_ReplesUr, true);
+                    return new ImageLoadResult(getImage, m_ReplacedUrl, true);
                 }
                 else
                 {
                     //　最大10回
-                    if (nuwUnKnownNun == ConstValue.ErrorRetryCount)
+                    if (skipCount == ConstValue.ErrorRetryCount)
                     {
                         //　エラー画像を表示
-                        m_NuwNum = m_NuwNum + nuwUnKnownNun;
-                        return new ImageLoadResult(Properties.Resources.Error, m_Url.Replace(ConstValue.ReplesString, m_NuwNum.ToString()), false);
+                        m_NowNum = m_NowNum + skipCount;
+                        return new ImageLoadResult(Properties.Resources.Error, m_Url.Replace(ConstValue.ReplesString, m_NowNum.ToString()), false);
                     }
                 }
-                nuwUnKnownNun++;
+                skipCount++;
             }
         }
 
@@ -197,7 +197,7 @@ namespace WebImageViewer
                 // even when the download fails.
                 string Url = m_Url.Replace(ConstValue.ReplesString, Num);
                 //　メンバ変数に代入
-                m_ReplesUr = Url;
+                m_ReplacedUrl = Url;
                 //　Webクライアント作成
                 using (WebClient wc = new WebClient())
                 {
