@@ -4,7 +4,7 @@ namespace WebImageViewer
     class ConstValue
     {
         // アドレス内の番号に置き換える文字列
-        public const string ReplesString = "[M]";
+        public const string ReplaceString = "[M]";
 
         // 最初にセットした画像の一時ファイル名
         public const string ImageTempPath = "./Trash/TempImage";
@@ -12,8 +12,8 @@ namespace WebImageViewer
         // ローディング通信失敗時の再試行
         public const int ErrorRetryCount = 10;
 
-        // 先頭画像の名前
-        public static string FarstFileName;
+        // 表示する画像の一時ファイル名
+        public static string TempFileName;
 
     }
 
@@ -27,7 +27,7 @@ namespace WebImageViewer
         public const string Normal = "元サイズを保持する" ;
         public const string CenterImage = "元サイズを保持する(中央表示)";
         public const string StretchImage = "ウィンドサイズに合わせる" ;
-        public const string AoutYXSize = "比率保持して最大" ;
+        public const string Zoom = "比率保持して最大" ;
     }
 
 }

@@ -61,7 +61,7 @@ namespace WebImageViewer
             while (true)
             {
                 //　一時ファイル名を更新
-                ConstValue.FarstFileName = DateTime.Now.ToString("yyMMddHHmmssfff");
+                ConstValue.TempFileName = DateTime.Now.ToString("yyMMddHHmmssfff");
 
                 //　取得用数字作成
                 string Num = string.Empty;
@@ -116,7 +116,7 @@ namespace WebImageViewer
                         //　読み跳ばし数分引く
                         m_NowNum = m_NowNum - skipCount;
                         //　エラー画像を表示
-                        return new ImageLoadResult(Properties.Resources.Error, m_Url.Replace(ConstValue.ReplesString, m_NowNum.ToString()), false);
+                        return new ImageLoadResult(Properties.Resources.Error, m_Url.Replace(ConstValue.ReplaceString, m_NowNum.ToString()), false);
                     }
                 }
                 // The error check comes before this increment, so eleven numbers in a row are
@@ -135,7 +135,7 @@ namespace WebImageViewer
             int skipCount = 0;
             while (true)
             {
-                ConstValue.FarstFileName = DateTime.Now.ToString("yyMMddHHmmssfff");
+                ConstValue.TempFileName = DateTime.Now.ToString("yyMMddHHmmssfff");
 
                 //　取得用数字作成
                 string Num = string.Empty;
@@ -164,7 +164,7 @@ namespace WebImageViewer
                     {
                         //　エラー画像を表示
                         m_NowNum = m_NowNum + skipCount;
-                        return new ImageLoadResult(Properties.Resources.Error, m_Url.Replace(ConstValue.ReplesString, m_NowNum.ToString()), false);
+                        return new ImageLoadResult(Properties.Resources.Error, m_Url.Replace(ConstValue.ReplaceString, m_NowNum.ToString()), false);
                     }
                 }
                 skipCount++;
@@ -176,7 +176,7 @@ namespace WebImageViewer
         {
             // This path is relative to the working directory, so the Trash folder must exist
             // there.
-            get { return ConstValue.ImageTempPath + ConstValue.FarstFileName; }
+            get { return ConstValue.ImageTempPath + ConstValue.TempFileName; }
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace WebImageViewer
             {
                 // Every "[M]" in the address is replaced by the padded number. The address is kept
                 // even when the download fails.
-                string Url = m_Url.Replace(ConstValue.ReplesString, Num);
+                string Url = m_Url.Replace(ConstValue.ReplaceString, Num);
                 //　メンバ変数に代入
                 m_ReplacedUrl = Url;
                 //　Webクライアント作成

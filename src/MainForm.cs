@@ -29,7 +29,7 @@ namespace WebImageViewer
             pnlView.Resize += pnlView_Resize;
 
             // 表示モード
-            cmbMode.Items.AddRange(new object[] { ConstImageMode.Normal, ConstImageMode.CenterImage, ConstImageMode.StretchImage, ConstImageMode.AoutYXSize });
+            cmbMode.Items.AddRange(new object[] { ConstImageMode.Normal, ConstImageMode.CenterImage, ConstImageMode.StretchImage, ConstImageMode.Zoom });
             cmbMode.SelectedItem = ConstImageMode.Normal;
 
             // 一時フォルダと設定の読み込み

@@ -78,7 +78,7 @@ namespace WebImageViewer
                     break;
 
                 // 比率保持して最大
-                case ConstImageMode.AoutYXSize:
+                case ConstImageMode.Zoom:
                     m_pBox.SizeMode = PictureBoxSizeMode.Zoom;
                     break;
             }
@@ -122,7 +122,7 @@ namespace WebImageViewer
             try
             {
                 // リサイズチェック用に一時ファイルから画像読み込み
-                m_ResizeChech = Image.FromFile(ConstValue.ImageTempPath + ConstValue.FarstFileName);
+                m_ResizeChech = Image.FromFile(ConstValue.ImageTempPath + ConstValue.TempFileName);
 
                 // 指定サイズ
                 return new Bitmap(m_ResizeChech,

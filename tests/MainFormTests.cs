@@ -57,7 +57,7 @@ namespace WebImageViewer.Tests
                 Assert.Equal(82, Form.picView.Width);
                 Click(Form, Form.btnNext);
                 Assert.Equal(86, Form.picView.Width);
-                Form.cmbMode.SelectedItem = ConstImageMode.AoutYXSize;
+                Form.cmbMode.SelectedItem = ConstImageMode.Zoom;
                 Assert.Equal(Form.pnlView.ClientSize, Form.picView.Size);
                 Form.Close();
             }

@@ -17,7 +17,7 @@ namespace WebImageViewer.Tests
             Assert.Equal(PictureBoxSizeMode.StretchImage, Box.SizeMode);
             Util.SizeModeChange(ConstImageMode.CenterImage);
             Assert.Equal(PictureBoxSizeMode.CenterImage, Box.SizeMode);
-            Util.SizeModeChange(ConstImageMode.AoutYXSize);
+            Util.SizeModeChange(ConstImageMode.Zoom);
             Assert.Equal(PictureBoxSizeMode.Zoom, Box.SizeMode);
             Util.SizeModeChange(ConstImageMode.Normal);
             Assert.Equal(PictureBoxSizeMode.Normal, Box.SizeMode);
