@@ -7,7 +7,7 @@ namespace WebImageViewer
     class FileUtil
     {
         // フォルダチェック
-        public static void TrashChech()
+        public static void TrashCheck()
         {
 
             // The trash folder path is relative, so it resolves against the process working

@@ -33,7 +33,7 @@ namespace WebImageViewer
             cmbMode.SelectedItem = ConstImageMode.Normal;
 
             // 一時フォルダと設定の読み込み
-            FileUtil.TrashChech();
+            FileUtil.TrashCheck();
             AppInfo.Load();
             Size = new Size(AppInfo.GetFormSize_Width(), AppInfo.GetFormSize_Height());
             txtSaveDir.Text = AppInfo.SaveDirectory;

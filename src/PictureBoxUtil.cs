@@ -15,7 +15,7 @@ namespace WebImageViewer
         private decimal m_ZoomValue;
 
         // チェック用
-        private Image m_ResizeChech;
+        private Image m_ResizeCheck;
 
         // コンストラクタ
         public PictureBoxUtil(PictureBox pBox)
@@ -95,10 +95,10 @@ namespace WebImageViewer
             }
 
             // リサイズチェック用に画像があれば
-            if (m_ResizeChech != null)
+            if (m_ResizeCheck != null)
             {
                 // チェック用を開放
-                m_ResizeChech.Dispose();
+                m_ResizeCheck.Dispose();
             }        
         }
 
@@ -122,12 +122,12 @@ namespace WebImageViewer
             try
             {
                 // リサイズチェック用に一時ファイルから画像読み込み
-                m_ResizeChech = Image.FromFile(ConstValue.ImageTempPath + ConstValue.TempFileName);
+                m_ResizeCheck = Image.FromFile(ConstValue.ImageTempPath + ConstValue.TempFileName);
 
                 // 指定サイズ
-                return new Bitmap(m_ResizeChech,
-                    Convert.ToInt32(m_ResizeChech.Width * (float)Value),
-                    Convert.ToInt32(m_ResizeChech.Height * (float)Value)      
+                return new Bitmap(m_ResizeCheck,
+                    Convert.ToInt32(m_ResizeCheck.Width * (float)Value),
+                    Convert.ToInt32(m_ResizeCheck.Height * (float)Value)      
                     );
             }
             catch (Exception)

@@ -13,7 +13,7 @@ namespace WebImageViewer.Tests
             {
                 Directory.Delete("./Trash", true);
             }
-            FileUtil.TrashChech();
+            FileUtil.TrashCheck();
             Assert.True(Directory.Exists("./Trash"));
             Directory.CreateDirectory("./Trash/Sub");
             File.WriteAllText("./Trash/a.png", "");

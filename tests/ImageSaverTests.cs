@@ -8,7 +8,7 @@ namespace WebImageViewer.Tests
     {
         public ImageSaverTests()
         {
-            FileUtil.TrashChech();
+            FileUtil.TrashCheck();
         }
 
         // 開始と次へ: 無い番号を飛ばし、保存先のフォルダに上書きせずに保存する
